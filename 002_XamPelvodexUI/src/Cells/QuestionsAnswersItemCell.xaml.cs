@@ -1,0 +1,40 @@
+using System.Windows.Input;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace XamPelvodex.UI.Cells
+{
+	public partial class QuestionsAnswersItemCell : ContentView
+	{
+		/// <summary>
+		/// Defaults to null, so the cell offers no delete action until the page binds one.
+		/// </summary>
+		public static readonly BindableProperty DeleteCommandProperty =
+			BindableProperty.Create("DeleteCommand", typeof(ICommand), typeof(QuestionsAnswersItemCell), null,
+			                        BindingMode.TwoWay);
+
+		public ICommand DeleteCommand
+		{
+			get => GetValue(DeleteCommandProperty) as Command;
+			set => SetValue(DeleteCommandProperty, value);
+		}
+
+		/// <summary>
+		/// Edit is bound the same way and is likewise null until set.
+		/// </summary>
+		public static readonly BindableProperty EditCommandProperty =
+			BindableProperty.Create("EditCommand", typeof(ICommand), typeof(QuestionsAnswersItemCell), null,
+			                        BindingMode.TwoWay);
+
+		public ICommand EditCommand
+		{
+			get => GetValue(EditCommandProperty) as Command;
+			set => SetValue(EditCommandProperty, value);
+		}
+
+		public QuestionsAnswersItemCell()
+		{
+			InitializeComponent();
+		}
+	}
+}
