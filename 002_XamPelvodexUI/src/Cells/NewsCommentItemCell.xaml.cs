@@ -10,7 +10,7 @@ namespace XamPelvodex.UI.Cells
 		/// Defaults to null, so the cell offers no delete action until the page binds one.
 		/// </summary>
 		public static readonly BindableProperty DeleteCommandProperty =
-			BindableProperty.Create("DeleteCommand", typeof(ICommand), typeof(BookmarksItemCellView), null,
+			BindableProperty.Create("DeleteCommand", typeof(ICommand), typeof(NewsCommentItemCell), null,
 			                        BindingMode.TwoWay);
 
 		public ICommand DeleteCommand
@@ -23,7 +23,7 @@ namespace XamPelvodex.UI.Cells
 		/// Edit is bound the same way and is likewise null until set.
 		/// </summary>
 		public static readonly BindableProperty EditCommandProperty =
-			BindableProperty.Create("EditCommand", typeof(ICommand), typeof(BookmarksItemCellView), null,
+			BindableProperty.Create("EditCommand", typeof(ICommand), typeof(NewsCommentItemCell), null,
 			                        BindingMode.TwoWay);
 
 		public ICommand EditCommand

@@ -3,10 +3,8 @@ using System.Text;
 
 using Android.App;
 using Android.Content;
-using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using Android.Widget;
 
 namespace Com.Tencent.Bugly.Beta.Interfaces
 {
