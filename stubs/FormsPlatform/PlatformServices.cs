@@ -22,8 +22,6 @@ namespace FormsPlatform
 
 		public string RuntimePlatform => Device.Android;
 
-		public OSAppTheme RequestedTheme => OSAppTheme.Unspecified;
-
 		public void BeginInvokeOnMainThread (Action action) => action ();
 
 		public Assembly[] GetAssemblies () => AppDomain.CurrentDomain.GetAssemblies ();
@@ -37,6 +35,7 @@ namespace FormsPlatform
 			_ => 14,
 		};
 
+		public OSAppTheme RequestedTheme => throw new NotSupportedException ();
 		public Ticker CreateTicker () => throw new NotSupportedException ();
 		public string GetHash (string input) => throw new NotSupportedException ();
 		public string GetMD5Hash (string input) => throw new NotSupportedException ();

@@ -88,9 +88,12 @@ namespace Android.Runtime
 		{
 			var key = name + "." + signature;
 			AndroidDevice.Method ((AndroidDevice.JClass) AndroidDevice.Get (klass), key);
-			if (!method_ids.Contains (key))
+			var index = method_ids.IndexOf (key);
+			if (index < 0) {
+				index = method_ids.Count;
 				method_ids.Add (key);
-			return method_ids.IndexOf (key) + 1;
+			}
+			return index + 1;
 		}
 
 		public static unsafe void CallVoidMethod (IntPtr handle, IntPtr method) => Call (handle, method, null);

@@ -186,23 +186,22 @@ namespace Android.Runtime
 		}
 
 		/// <summary>
-		/// Resolves the connector when Java calls the method: GetXHandler on the declaring type or its
-		/// bases, or GetXHandler:Type, Assembly; calls it, and invokes the delegate that it returns.
+		/// Resolves the connector when Java first calls the method: GetXHandler on the declaring type
+		/// or its bases, or GetXHandler:Type, Assembly; calls it, and invokes the delegate that it
+		/// returns on each call.
 		/// </summary>
 		static JavaMethod Connect (Type declaring, string connector)
 		{
-			var parts = connector.Split (':', 2);
-			return (self, args) => {
+			var handler = new Lazy<Delegate> (() => {
+				var parts = connector.Split (':', 2);
 				var type = parts.Length > 1 ? Type.GetType (parts [1], true)! : declaring;
 				MethodInfo? get = null;
 				for (var t = type; get == null && t != null; t = t.BaseType)
 					get = t.GetMethod (parts [0], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (get == null)
-					throw new MissingMethodException (type.FullName, parts [0]);
-				var handler = (Delegate) get.Invoke (null, null)!;
-				// The stand-in has one JNIEnv and no pointer for it, so the env argument is zero.
-				return handler.Method.Invoke (handler.Target, BindingFlags.DoNotWrapExceptions, null, [IntPtr.Zero, self, .. args], null);
-			};
+				return (Delegate) (get ?? throw new MissingMethodException (type.FullName, parts [0])).Invoke (null, null)!;
+			});
+			// The stand-in has one JNIEnv and no pointer for it, so the env argument is zero.
+			return (self, args) => handler.Value.Method.Invoke (handler.Value.Target, BindingFlags.DoNotWrapExceptions, null, [IntPtr.Zero, self, .. args], null);
 		}
 	}
 }

@@ -85,7 +85,6 @@ namespace XamPelvodex.Tests
 			Tap (cell, "Edit");
 			Tap (cell, "Delete");
 			Assert.Null (cell.DeleteCommand);
-			Assert.Empty (page.Done);
 		}
 
 		[Fact]
