@@ -71,7 +71,7 @@ namespace Java.Lang
 				type = type.Assembly.GetType (type.GetCustomAttribute<RegisterAttribute> (false)!.Connector, true)!;
 			else if (type.IsAbstract)
 				type = type.Assembly.GetType (type.FullName + "Invoker", true)!;
-			return (T) Activator.CreateInstance (type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, [handle, transfer], null)!;
+			return (T) Activator.CreateInstance (type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DoNotWrapExceptions, null, [handle, transfer], null)!;
 		}
 
 		public static T? GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject

@@ -193,6 +193,7 @@ namespace XamPelvodex.Tests
 			var listener = AndroidDevice.NewObject ("test/JavaListener");
 
 			Assert.Equal (-3, Java.Lang.Object.GetObject<IByteInput> (listener, JniHandleOwnership.DoNotTransfer)!.ReadByte ());
+			Assert.Throws<InvalidCastException> (() => Java.Lang.Object.GetObject<ILoadReporter> (AndroidDevice.NewObject ("java/lang/Object"), JniHandleOwnership.DoNotTransfer));
 			foreach (var type in interfaces) {
 				var invoker = typeof (Java.Lang.Object).GetMethod ("GetObject", [typeof (IntPtr), typeof (JniHandleOwnership)])!
 					.MakeGenericMethod (type).Invoke (null, [listener, JniHandleOwnership.DoNotTransfer])!;
