@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Input;
 using Xamarin.Forms;
 using XamPelvodex.UI.Cells;
 using XamPelvodex.UI.Controls;
@@ -23,7 +25,17 @@ namespace XamPelvodex.Tests
 			}
 		}
 
+		/// <summary>A page's own ICommand that is not a Forms Command.</summary>
+		class OwnCommand : ICommand
+		{
+			public object? Item;
+			public event EventHandler? CanExecuteChanged { add { } remove { } }
+			public bool CanExecute (object? item) => true;
+			public void Execute (object? item) => Item = item;
+		}
+
 		readonly PageModel page = new PageModel ();
+		readonly OwnCommand own = new OwnCommand ();
 
 		public UITests ()
 		{
@@ -53,6 +65,10 @@ namespace XamPelvodex.Tests
 			Tap (cell, "Edit");
 			Tap (cell, "Delete");
 			Assert.Equal (new [] { "edit Nice article", "delete Nice article" }, page.Done);
+			Assert.All (new [] { NewsCommentItemCell.EditCommandProperty, NewsCommentItemCell.DeleteCommandProperty },
+				property => Assert.Equal (typeof (NewsCommentItemCell), property.DeclaringType));
+			Tap (new NewsCommentItemCell { BindingContext = "Nice article", EditCommand = own }, "Edit");
+			Assert.Equal ("Nice article", own.Item);
 		}
 
 		[Fact]
@@ -64,6 +80,8 @@ namespace XamPelvodex.Tests
 			Tap (cell, "Edit");
 			Tap (cell, "Delete");
 			Assert.Equal (new [] { "edit Use a Grid", "delete Use a Grid" }, page.Done);
+			Tap (new QuestionsAnswersItemCell { BindingContext = "Use a Grid", DeleteCommand = own }, "Delete");
+			Assert.Equal ("Use a Grid", own.Item);
 		}
 
 		[Fact]
@@ -75,6 +93,8 @@ namespace XamPelvodex.Tests
 			Assert.Equal ("Delete", Assert.Single (Views (cell).OfType<Button> ()).Text);
 			Tap (cell, "Delete");
 			Assert.Equal (new [] { "delete Congrats!" }, page.Done);
+			Tap (new StatusesCommentsItemCell { BindingContext = "Congrats!", DeleteCommand = own }, "Delete");
+			Assert.Equal ("Congrats!", own.Item);
 		}
 
 		[Fact]

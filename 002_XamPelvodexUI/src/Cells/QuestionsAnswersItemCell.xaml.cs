@@ -15,7 +15,7 @@ namespace XamPelvodex.UI.Cells
 
 		public ICommand DeleteCommand
 		{
-			get => GetValue(DeleteCommandProperty) as Command;
+			get => GetValue(DeleteCommandProperty) as ICommand;
 			set => SetValue(DeleteCommandProperty, value);
 		}
 
@@ -28,7 +28,7 @@ namespace XamPelvodex.UI.Cells
 
 		public ICommand EditCommand
 		{
-			get => GetValue(EditCommandProperty) as Command;
+			get => GetValue(EditCommandProperty) as ICommand;
 			set => SetValue(EditCommandProperty, value);
 		}
 

@@ -15,7 +15,7 @@ namespace XamPelvodex.UI.Cells
 
 		public ICommand DeleteCommand
 		{
-			get => GetValue(DeleteCommandProperty) as Command;
+			get => GetValue(DeleteCommandProperty) as ICommand;
 			set => SetValue(DeleteCommandProperty, value);
 		}
 
